@@ -3,8 +3,8 @@ public class UnityEngine_UI_ScrollRect_ScrollRectEventWrap {
     }
     public static void Register(LuaInterface.LuaState L) {
         L.BeginClass(typeof(UnityEngine.UI.ScrollRect.ScrollRectEvent), typeof(UnityEngine.Events.UnityEvent<UnityEngine.Vector2>), null);
-        L.RegFunction("New", (LuaInterface.LuaCSFunction)_CreateUnityEngine_UI_ScrollRect_ScrollRectEvent);
-        L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
+        L.RegFunction("New", _CreateUnityEngine_UI_ScrollRect_ScrollRectEvent);
+        L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
         L.EndClass();
     }
     /// <summary>

@@ -6,10 +6,10 @@ public class WebPanelWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(WebPanel), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("OpenWeb", (LuaInterface.LuaCSFunction)OpenWeb);
-		L.RegFunction("CloseWeb", (LuaInterface.LuaCSFunction)CloseWeb);
-		L.RegFunction("__eq", (LuaInterface.LuaCSFunction)op_Equality);
-		L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
+		L.RegFunction("OpenWeb", OpenWeb);
+		L.RegFunction("CloseWeb", CloseWeb);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
 		L.EndClass();
 	}
 	/// <summary>
