@@ -22,8 +22,7 @@ public class BaseWrap
 			UnityEngine.Object obj2 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
 			// UnityEngine.Object's == treats a destroyed object as equal to null, so Lua sees a
 			// destroyed Base as equal to nil-backed values.
-			bool o = obj1 == obj2;
-			LuaDLL.lua_pushboolean(L, o);		
+			LuaDLL.lua_pushboolean(L, obj1 == obj2);
 			return 1;	
 
 		}

@@ -58,8 +58,7 @@ public class WebPanelWrap
 			// a destroyed panel as equal to nil.
 			UnityEngine.Object arg0 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
 			UnityEngine.Object arg1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
-			bool o = arg0 == arg1;
-			LuaInterface.LuaDLL.lua_pushboolean(L, o);
+			LuaInterface.LuaDLL.lua_pushboolean(L, arg0 == arg1);
 			return 1;
 		}
 		catch (System.Exception e)
