@@ -3,8 +3,6 @@ using LuaInterface;
 
 public class BaseWrap
 {
-	static LuaCSFunction Clone = null;
-	static LuaCSFunction Equals = null;
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(Base), typeof(UnityEngine.MonoBehaviour), null);
